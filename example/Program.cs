@@ -9,7 +9,7 @@ Menu.SendMessage("HowToPlay");
 Debug.Log($"1. cursor {Cursor.visible}, panel {atLoad}, then {Panel.activeSelf}");
 Menu.SendMessage("QuittheGame");
 Menu.SendMessage("StarttheGame");
-Debug.Log($"3. quit asked {Application.QuitAsked}\n2. scene {LoadedScene}");
+Debug.Log($"3. quit {Application.QuitAsked}\n2. scene {LoadedScene}");
 Input.Held.UnionWith(new[] { KeyCode.LeftArrow, KeyCode.RightArrow });
 Step();
 Debug.Log($"4. cursor {Cursor.visible}, spin {Barry.GetComponent<Rigidbody2D>().angularVelocity}");
@@ -17,7 +17,7 @@ Touch(Barry, Ground);
 Step(30);
 Debug.Log($"5. failed canvas {Canvas.activeSelf}, cursor {Cursor.visible}");
 Canvas.SendMessage("PlayAgain");
-Debug.Log($"6. PlayAgain: scene {LoadedScene}");
+Debug.Log($"6. scene {LoadedScene}");
 for (var job = 7; job <= 8; job++)
 {
     Touch(End, Barry);

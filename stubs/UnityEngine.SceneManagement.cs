@@ -29,7 +29,7 @@ public static class SceneManager
     {
         Active.ForEach(o => o.SendMessage("FixedUpdate"));
         Time += FixedStep;
-        foreach (var due in Invokes.Where(pending => pending.Item1 <= Time).ToList())
+        foreach (var due in Invokes.Where(p => p.Item1 <= Time).ToList())
         {
             if (Invokes.Remove(due))
             {

@@ -5,7 +5,12 @@ using static Scenes;
 
 public class GameTests
 {
-    public GameTests() => Load();
+    public GameTests()
+    {
+        Cursor.visible = false;
+        Input.Held.Clear();
+        Load();
+    }
 
     [Fact]
     public void MainMenu()
@@ -29,7 +34,6 @@ public class GameTests
         Step();
         Input.Held.Remove(KeyCode.LeftArrow);
         Step(2);
-        Input.Held.Clear();
         Assert.Equal(-0.4f, Barry.GetComponent<Rigidbody2D>().angularVelocity, 3);
         Touch(Barry, End);
         Step(20);
